@@ -20,6 +20,7 @@ namespace RFBarcodeCom
             System.Collections.ArrayList list = new System.Collections.ArrayList();
             int dpi = 100;
             BarcodeImaging.FullScanPage(ref list, img as System.Drawing.Bitmap, dpi);
+            img.Dispose();
             if (list.Count > 0)
             {
                 string code = "";
