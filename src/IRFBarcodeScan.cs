@@ -36,8 +36,7 @@ namespace RFBarcodeCom
                 {
                     // Thirteen digits (at most 9999999999999) always fit in a ulong. A
                     // 13-character code containing a non-digit throws a FormatException here.
-                    ulong result = System.Convert.ToUInt64(code);
-                    return result;
+                    return System.Convert.ToUInt64(code);
                 }
             }
             // Zero also means no barcode was found.
